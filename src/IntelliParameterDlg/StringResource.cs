@@ -54,7 +54,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 		/// </remarks>
 		public static StringResource	GetInstance()
 		{
-			StringResource tempInstance = m_OwnInstance;
 			// Returns the same object as Instance.
 			return m_OwnInstance;
 		}
@@ -76,8 +75,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 		{
 			// This is the ANSI code page of the string table's culture, not of the current
 			// thread's culture.
-			CultureInfo tempCulture = new CultureInfo(m_StringTable.GetCulture());
-			return tempCulture.TextInfo.ANSICodePage;
+			return new CultureInfo(m_StringTable.GetCulture()).TextInfo.ANSICodePage;
 		}
 		#endregion // -methods-
 	}
