@@ -301,8 +301,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 			// Initialize rejects a pulse of 0, so this division depends on Initialize having
 			// succeeded first. Example: travel 10.000, pulse 4000 and magnification 1 give 10 /
 			// 4000 * 1 = 0.0025.
-			double ret = (double)((double)m_movemt / (double)m_pulse * (double)m_magni);
-			m_calcGearResult = ret.ToString();
+			m_calcGearResult = (m_movemt / m_pulse * m_magni).ToString();
 			this.labelCalcRearResult.Text = m_calcGearResult;
 		}
 
